@@ -1,3 +1,3 @@
 using System.Reflection;
 
-[assembly: System.Reflection.AssemblyVersion("1.0.0.0")]
+[assembly: AssemblyVersion("1.0.0.0")]
