@@ -13,7 +13,7 @@ namespace Speech {
                 try {
                     m_objVoice = new SpVoice();
                 }
-                catch (Exception err) {
+                catch (Exception) {
                     m_objVoice = null;
                 }
             }
@@ -28,7 +28,7 @@ namespace Speech {
                     // failing voice stays silent.
                     m_objVoice.Speak(szText, SpeechVoiceSpeakFlags.SVSFlagsAsync);
                 }
-                catch (Exception err) {
+                catch (Exception) {
                 }
             }
         }
